@@ -98,10 +98,9 @@ namespace Obsalin
 					AddLog("User " + target.UserId + ": " + ex.Message);
 				}
 			}
-			AddLog("Done");
 			Session.IsProcessing = false;
 			Session.SetData(Session.Results, Session.Logs);
-			ShowSession();
+			AddLog("Done");
 		}
 
 		public new void Close()
