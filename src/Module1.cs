@@ -9,15 +9,13 @@ internal class Module1
 {
 	public static string SERT(string e, int n)
 	{
-		if ((Assembly.GetExecutingAssembly().FullName == Assembly.GetCallingAssembly().FullName))
+		if (Assembly.GetExecutingAssembly().FullName == Assembly.GetCallingAssembly().FullName)
 		{
-			string key = e;
 			StringBuilder stringBuilder = new StringBuilder();
-			for (int i = 0; i < key.Length; i++)
+			for (int i = 0; i < e.Length; i++)
 			{
-				char value = key[i];
 				// The cast to char keeps only the low 16 bits of the XOR result.
-				stringBuilder.Append((char)((int)value ^ n));
+				stringBuilder.Append((char)(e[i] ^ n));
 			}
 			return stringBuilder.ToString();
 		}
