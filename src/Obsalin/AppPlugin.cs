@@ -27,7 +27,7 @@ namespace Obsalin
 		public string Name()
 		{
 			// Joins the account code, a decoded string and the account id.
-			return this.Account.Code + global::Module1.SERT("릀", 157202861) + this.Account.Id;
+			return this.Account.Code + Module1.SERT("릀", 157202861) + this.Account.Id;
 		}
 
 		public FrmTemplate PluginForm()

@@ -55,7 +55,7 @@ namespace Obsalin
 			Name = name;
 			LastProcess = "";
 			SearchKeyword = "";
-			Category = global::Module1.SERT("", 871430348);
+			Category = Module1.SERT("", 871430348);
 			TargetLimit = 10;
 			IsDebug = false;
 			IsLoadImage = false;
